@@ -139,6 +139,7 @@ namespace PP
             this.button8.TabIndex = 10;
             this.button8.Text = "翻译";
             this.button8.UseVisualStyleBackColor = true;
+            this.button8.Click += new System.EventHandler(this.button8_Click);
             // 
             // btnBigBang
             // 
@@ -148,6 +149,7 @@ namespace PP
             this.btnBigBang.TabIndex = 11;
             this.btnBigBang.Text = "BigBang";
             this.btnBigBang.UseVisualStyleBackColor = true;
+            this.btnBigBang.Click += new System.EventHandler(this.btnBigBang_Click);
             // 
             // btnModern
             // 
@@ -157,6 +159,7 @@ namespace PP
             this.btnModern.TabIndex = 12;
             this.btnModern.Text = "Modern";
             this.btnModern.UseVisualStyleBackColor = true;
+            this.btnModern.Click += new System.EventHandler(this.btnModern_Click);
             // 
             // btnModernAss
             // 
@@ -166,6 +169,7 @@ namespace PP
             this.btnModernAss.TabIndex = 13;
             this.btnModernAss.Text = "Modern Ass";
             this.btnModernAss.UseVisualStyleBackColor = true;
+            this.btnModernAss.Click += new System.EventHandler(this.btnModernAss_Click);
             // 
             // button9
             // 
@@ -175,6 +179,7 @@ namespace PP
             this.button9.TabIndex = 14;
             this.button9.Text = "解析";
             this.button9.UseVisualStyleBackColor = true;
+            this.button9.Click += new System.EventHandler(this.button9_Click);
             // 
             // Form1
             // 
