@@ -110,8 +110,16 @@ namespace PP.DAL
             sqliteHelper.ExcuteSql("update tbl_KeyPointInfo set HaveLearned='1' where ID=?", id);
         }
 
+        /// <summary>
+        /// Every key word of the old database goes through Save.
+        /// </summary>
         public void ImportFromAccessToSQLite()
         {
+            DataTable dt = new AccessHelper().GetDataTableFromDB("select WordName,DoubleClicked,Note1,Pronounce from tbl_KeyPointInfo");
+            foreach (DataRow item in dt.Rows)
+            {
+                Save(new KeyPointInfo() { WordName = item[0].ToString(), DoubleClicked = item[1].ToString(), Note1 = item[2].ToString(), Pronounce = item[3].ToString() });
+            }
         }
     }
 }

@@ -230,9 +230,25 @@ namespace PP.DAL
             }
         }
 
+        /// <summary>
+        /// Every sentence of the old database goes through Save, so one already stored is not
+        /// added twice.
+        /// </summary>
         public void ImportFromAccessToSQLite()
         {
-
+            DataTable dt = new AccessHelper().GetDataTableFromDB("select EpisodeName,SequenceNumber,Eng,Ch,FromDateTime,ToDateTime,SourceName from tbl_SentenceInfo");
+            foreach (DataRow item in dt.Rows)
+            {
+                SentenceInfo sentenceinfo = new SentenceInfo();
+                sentenceinfo.EpisodeName = item[0].ToString();
+                sentenceinfo.SequenceNumber = int.Parse(item[1].ToString());
+                sentenceinfo.Eng = item[2].ToString();
+                sentenceinfo.Ch = item[3].ToString();
+                sentenceinfo.FromDateTime = item[4].ToString();
+                sentenceinfo.ToDateTime = item[5].ToString();
+                sentenceinfo.SourceName = item[6].ToString();
+                Save(sentenceinfo);
+            }
         }
         private void cut(string str)
         {
