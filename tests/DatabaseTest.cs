@@ -1,7 +1,11 @@
 using PP.Model;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -44,6 +48,24 @@ namespace PP.Tests
             if (sentenceInfo.ID == 0)
                 sentenceInfo.ID = ++inserted;
             return sentenceInfo;
+        }
+
+        /// <summary>
+        /// The stored sentences, one "EpisodeName|Eng|Ch|FromDateTime|ToDateTime|SourceName|KeyWord" each, by episode, then in ID order.
+        /// </summary>
+        protected static string[] StoredSentences()
+        {
+            return new PP.DBUtil.SQLiteHelper().GetDataTableFromDB("select EpisodeName,Eng,Ch,FromDateTime,ToDateTime,SourceName,ifnull(KeyWord,'') from tbl_SentenceInfo order by EpisodeName,ID")
+                .Rows.Cast<DataRow>().Select(row => string.Join("|", row.ItemArray)).ToArray();
+        }
+
+        /// <summary>
+        /// Clicks the named button of a form, through the form's own wiring.
+        /// </summary>
+        protected static void Click(Form form, string button)
+        {
+            object control = form.GetType().GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         public void Dispose()

@@ -339,7 +339,7 @@ namespace PP
                 foreach (string file in files)
                 {
                     PP.Model.EpisodeInfo episode = new Model.EpisodeInfo();
-                    string[] fileSplit = file.Replace(@"\", "^").Split('^');
+                    string[] fileSplit = file.Replace(@"\", "^").Split('^', '/');
 
                     // The episode name is the first 14 characters of the file name, so every file
                     // name needs at least 14.
@@ -657,7 +657,7 @@ namespace PP
         {
             // Takes the fourth path segment. "C:\Friends\Pig\S01E011.srt" gives "S01E01", because
             // the trailing "1.srt" is removed first.
-            string ss = filename.Split('\\')[3].Replace("1.srt","").Replace(".srt", "");
+            string ss = filename.Split('\\', '/')[3].Replace("1.srt","").Replace(".srt", "");
             return ss;
         }
 
