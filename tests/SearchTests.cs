@@ -43,11 +43,11 @@ namespace PP.Tests
         public void OneWordSearchFindsPluralForms()
         {
             Store("S02E01", "00:00:01,000", "00:00:02,000", "Two cats.", "");
-            Store("S02E01", "00:00:02,000", "00:00:03,000", "Big cities!", "");
+            Store("S02E01", "00:00:02,000", "00:00:03,000", "Big parties!", "");
             Store("S02E01", "00:00:03,000", "00:00:04,000", "Catalog", "");
 
             Assert.Equal(new[] { "Two cats." }, Search("cat", true));
-            Assert.Equal(new[] { "Big cities!" }, Search("city", true));
+            Assert.Equal(new[] { "Big parties!" }, Search("party", true));
         }
 
         [Fact]
