@@ -34,21 +34,6 @@ namespace PP.Tests
         }
 
         [Fact]
-        public void BigBangAssSkipsStoredEpisodes()
-        {
-            Store("S01E01", "0:00:09.00", "0:00:10.00", "Stored", "", "BigBang");
-            Write(@"C:\Friends\BigBang", "The.Big.Bang.Theory.S01E01.ass", Ass);
-            Write(@"C:\Friends\BigBang", "The.Big.Bang.Theory.S01E02.ass", Ass);
-
-            Click(new Form1(), "button3");
-
-            Assert.Equal(new[] {
-                "S01E01|Stored||0:00:09.00|0:00:10.00|BigBang|",
-                "S01E02|The computer starts.|这个电脑开机|0:00:01.00|0:00:02.00|BigBang|",
-                "S01E02|Hello.|你好|0:00:03.00|0:00:04.00|BigBang|" }, StoredSentences());
-        }
-
-        [Fact]
         public void Friends2To4StoresTimesOnly()
         {
             Write(@"C:\Friends\字幕\解压后\1", "Friends 2x01 720p x264.S02E01.ass", Ass);
@@ -74,49 +59,25 @@ namespace PP.Tests
                 "S01E02||我是佩奇|00:00:01.200 | 00:00:02.500|Pig|" }, StoredSentences());
         }
 
-        [Fact]
-        public void BigBangSrtSkipsStoredEpisodes()
+        [Theory]
+        [InlineData("button3", @"C:\Friends\BigBang", "The.Big.Bang.Theory.S01E0{0}.ass", "BigBang")]
+        [InlineData("btnBigBang", @"C:\Friends\BigBang", "The.Big.Bang.Theory.S01E0{0}.srt", "BigBang")]
+        [InlineData("btnModern", @"C:\Friends\Modern", "Modern.Family.S01E0{0}.srt", "Modern")]
+        [InlineData("btnModernAss", @"C:\Friends\Modern", "Modern.Family.S01E0{0}.ass", "Modern")]
+        public void EpisodeImportsSkipStoredEpisodes(string button, string folder, string file, string source)
         {
-            Store("S01E01", "00:00:09.000", "00:00:10.000", "Stored", "", "BigBang");
-            Write(@"C:\Friends\BigBang", "The.Big.Bang.Theory.S01E01.srt", Srt);
-            Write(@"C:\Friends\BigBang", "The.Big.Bang.Theory.S01E02.srt", Srt);
+            bool ass = file.EndsWith(".ass");
+            string[] times = ass ? new[] { "0:00:01.00", "0:00:02.00", "0:00:03.00", "0:00:04.00" } : new[] { "00:00:01.000", "00:00:02.000", "00:00:03.000", "00:00:04.000" };
+            Store("S01E01", "9", "10", "Stored", "", source);
+            Write(folder, string.Format(file, 1), ass ? Ass : Srt);
+            Write(folder, string.Format(file, 2), ass ? Ass : Srt);
 
-            Click(new Form1(), "btnBigBang");
+            Click(new Form1(), button);
 
             Assert.Equal(new[] {
-                "S01E01|Stored||00:00:09.000|00:00:10.000|BigBang|",
-                "S01E02|The computer starts.|这个电脑开机|00:00:01.000|00:00:02.000|BigBang|",
-                "S01E02|Hello.|你好|00:00:03.000|00:00:04.000|BigBang|" }, StoredSentences());
-        }
-
-        [Fact]
-        public void ModernSrtSkipsStoredEpisodes()
-        {
-            Store("S01E01", "00:00:09.000", "00:00:10.000", "Stored", "", "Modern");
-            Write(@"C:\Friends\Modern", "Modern.Family.S01E01.srt", Srt);
-            Write(@"C:\Friends\Modern", "Modern.Family.S01E02.srt", Srt);
-
-            Click(new Form1(), "btnModern");
-
-            Assert.Equal(new[] {
-                "S01E01|Stored||00:00:09.000|00:00:10.000|Modern|",
-                "S01E02|The computer starts.|这个电脑开机|00:00:01.000|00:00:02.000|Modern|",
-                "S01E02|Hello.|你好|00:00:03.000|00:00:04.000|Modern|" }, StoredSentences());
-        }
-
-        [Fact]
-        public void ModernAssSkipsStoredEpisodes()
-        {
-            Store("S01E01", "0:00:09.00", "0:00:10.00", "Stored", "", "Modern");
-            Write(@"C:\Friends\Modern", "Modern.Family.S01E01.ass", Ass);
-            Write(@"C:\Friends\Modern", "Modern.Family.S01E02.ass", Ass);
-
-            Click(new Form1(), "btnModernAss");
-
-            Assert.Equal(new[] {
-                "S01E01|Stored||0:00:09.00|0:00:10.00|Modern|",
-                "S01E02|The computer starts.|这个电脑开机|0:00:01.00|0:00:02.00|Modern|",
-                "S01E02|Hello.|你好|0:00:03.00|0:00:04.00|Modern|" }, StoredSentences());
+                "S01E01|Stored||9|10|" + source + "|",
+                "S01E02|The computer starts.|这个电脑开机|" + times[0] + "|" + times[1] + "|" + source + "|",
+                "S01E02|Hello.|你好|" + times[2] + "|" + times[3] + "|" + source + "|" }, StoredSentences());
         }
 
         [Fact]
