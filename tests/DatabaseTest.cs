@@ -74,7 +74,9 @@ namespace PP.Tests
 
         public void Dispose()
         {
+            string directory = Environment.CurrentDirectory;
             Environment.CurrentDirectory = oldDirectory;
+            Directory.Delete(directory, true);
         }
     }
 }
