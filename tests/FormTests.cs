@@ -43,7 +43,7 @@ namespace PP.Tests
             Store("S02E01", "00:00:01.000", "00:00:02.000", "Please make it up.", "");
             Store("S02E01", "00:00:03.000", "00:00:04.000", "Please make it quick!", "");
             Store("S02E01", "00:00:05.000", "00:00:06.000", "You make me laugh.", "");
-            FrmMain frmMain = Search("make");
+            FrmMain frmMain = Search("Make");
 
             Click(frmMain, "btnAnalysis");
             Application.DoEvents();

@@ -47,15 +47,15 @@ namespace PP.Tests
         public void PigEndsEachCueBeforeTheNextAndStoresChineseFilesAsChinese()
         {
             Write(@"C:\Friends\Pig", "S01E011.srt", "1\n00:00:01.200 --> 00:00:02.500\n<font color=\"#CCCCCC\">I'm Peppa.</font>\n\n"
-                + "2\n00:00:02.700 --> 00:00:04.000\nThis is George.\n\n3\n00:00:04.300 --> 00:00:05.000\nOink!\n");
+                + "2\n00:00:02.700 --> 00:00:04.000\nThis is George.\n\n3\n00:00:04.000 --> 00:00:05.000\nOink!\n");
             Write(@"C:\Friends\Pig", "S01E02.srt", "1\n00:00:01.200 --> 00:00:02.500\n我是佩奇\n");
 
             Click(new Form1(), "btnPig");
 
             Assert.Equal(new[] {
                 "S01E01|I'm Peppa.||00:00:01.200 |00:00:02.699|Pig|",
-                "S01E01|This is George.||00:00:02.700 |00:00:04.299|Pig|",
-                "S01E01|Oink!||00:00:04.300 | 00:00:05.000|Pig|",
+                "S01E01|This is George.||00:00:02.700 |00:00:03.999|Pig|",
+                "S01E01|Oink!||00:00:04.000 | 00:00:05.000|Pig|",
                 "S01E02||我是佩奇|00:00:01.200 | 00:00:02.500|Pig|" }, StoredSentences());
         }
 

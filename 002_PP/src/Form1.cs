@@ -35,6 +35,7 @@ namespace PP
             {
                 lines.Add(line);
             }
+            sr.Close();
             for (int i = 0; i < lines.Count; i++)
             {
                 sentenceInfo = new PP.Model.SentenceInfo();
@@ -136,6 +137,7 @@ namespace PP
             {
                 scrs.Add(line);
             }
+            sr.Close();
             for (int i = 0; i < scrs.Count; i++)
             {
                 sentenceInfo = new PP.Model.SentenceInfo();
@@ -171,7 +173,7 @@ namespace PP
                             sentenceInfo.Eng = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified); ;
                             if (i + 2 < scrs.Count)
                             {
-                                sentenceInfo.Eng = scrs[i + 2];
+                                sentenceInfo.Eng = sentenceInfo.Eng + " " + scrs[i + 2];
                             }
                         }
                     }
@@ -189,7 +191,7 @@ namespace PP
 
                                 if (i + 3 < scrs.Count)
                                 {
-                                    sentenceInfo.Eng = scrs[i + 3];
+                                    sentenceInfo.Eng = sentenceInfo.Eng + " " + scrs[i + 3];
 
                                     if (i + 4 < scrs.Count)
                                     {
@@ -207,9 +209,9 @@ namespace PP
             }
 
 
-            sr = new StreamReader(file1, Encoding.Default);
-            fileValue = File.ReadAllText(file1, Encoding.Default);
-            filecontent = File.ReadAllLines(file1);
+            sr = new StreamReader(file2, Encoding.Default);
+            fileValue = File.ReadAllText(file2, Encoding.Default);
+            filecontent = File.ReadAllLines(file2);
 
 
             scrs = new List<string>();
@@ -217,6 +219,7 @@ namespace PP
             {
                 scrs.Add(line);
             }
+            sr.Close();
             for (int i = 0; i < scrs.Count; i++)
             {
                 sentenceInfo = new PP.Model.SentenceInfo();
@@ -228,9 +231,11 @@ namespace PP
                     int.TryParse(scrs[i - 1], out num);
 
                     scrs[i] = scrs[i].Replace(" --> ", "^");
-                    // Cues are paired by the exact text of their start time. FirstOrDefault gives
-                    // null when no sentence from the first pass has that start time.
-                    sentenceInfo = episodeInfo.sentences.Where(a => a.FromDateTime == scrs[i].Split('^')[0]).FirstOrDefault();
+                    // Cues are paired by the exact text of their start time. A cue whose start time
+                    // no sentence from the first pass has is skipped.
+                    sentenceInfo = episodeInfo.sentences.Where(a => a.FromDateTime == scrs[i].Split('^')[0].Replace(",", ".")).FirstOrDefault();
+                    if (sentenceInfo == null)
+                        continue;
 
                     int lineNumEnd = GetNextEndLine(scrs, i);
                     if (lineNumEnd > 0)
@@ -250,7 +255,7 @@ namespace PP
                             sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified); ;
                             if (i + 2 < scrs.Count)
                             {
-                                sentenceInfo.Ch = scrs[i + 2];
+                                sentenceInfo.Ch = sentenceInfo.Ch + " " + Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 2], ChineseConversionDirection.TraditionalToSimplified);
                             }
                         }
                     }
@@ -266,11 +271,11 @@ namespace PP
                                 sentenceInfo.Ch = sentenceInfo.Ch + " " + Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 2], ChineseConversionDirection.TraditionalToSimplified);
                                 if (i + 3 < scrs.Count)
                                 {
-                                    sentenceInfo.Ch = scrs[i + 3];
+                                    sentenceInfo.Ch = sentenceInfo.Ch + " " + Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 3], ChineseConversionDirection.TraditionalToSimplified);
 
                                     if (i + 4 < scrs.Count)
                                     {
-                                        sentenceInfo.Ch = sentenceInfo.Ch + " " + scrs[i + 4];
+                                        sentenceInfo.Ch = sentenceInfo.Ch + " " + Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 4], ChineseConversionDirection.TraditionalToSimplified);
                                     }
                                 }
                             }
@@ -386,6 +391,7 @@ namespace PP
                 // is saved as its own season.
                 season.Name = episodeInfo.Name.Substring(0, 3);
                 StreamReader sr = new StreamReader(file, Encoding.Default);
+                sr.Close();
                 string fileValue = File.ReadAllText(file, Encoding.Default);
                 string[] filecontent = File.ReadAllLines(file, Encoding.Default);
 
@@ -624,6 +630,7 @@ namespace PP
                 PP.Model.EpisodeInfo episodeInfo = new Model.EpisodeInfo();
                 episodeInfo.Name = GetEpisodeName(file);
                 StreamReader sr = new StreamReader(file, Encoding.Default);
+                sr.Close();
                 string fileValue = File.ReadAllText(file, Encoding.Default);
                 string[] filecontent = File.ReadAllLines(file, Encoding.Default);
 
@@ -706,9 +713,10 @@ namespace PP
                 sentenceInfo.SourceName = "Pig";
                 // The previous cue's end is reset to 1 ms before this cue's start, with a comma
                 // before the milliseconds. Example: a start of "00:01:02.500" gives a previous end
-                // of "00:01:02,499". Start times need a '.' before the milliseconds.
+                // of "00:01:02,499", and "00:01:02.000" gives "00:01:01,999". Start times need a '.'
+                // before the milliseconds.
                 if (list.Count > 0)
-                    list[list.Count - 1].ToDateTime = sentenceInfo.FromDateTime.Split('.')[0] + "," + GetMinusOne(sentenceInfo.FromDateTime.Split('.')[1]);
+                    list[list.Count - 1].ToDateTime = GetMinusOne(sentenceInfo.FromDateTime);
                 list.Add(sentenceInfo);
             }
 
@@ -717,9 +725,9 @@ namespace PP
 
         private string GetMinusOne(string v)
         {
-            // Works only on the millisecond digits, padded back to three: "500" gives "499" and
-            // "010" gives "009".
-            return (int.Parse(v) - 1).ToString().PadLeft(3, '0');
+            // The time 1 ms earlier, as hours, minutes, seconds and milliseconds: "00:01:02.500"
+            // gives "00:01:02,499" and "00:01:02.000" gives "00:01:01,999".
+            return TimeSpan.Parse(v).Subtract(TimeSpan.FromMilliseconds(1)).ToString(@"hh\:mm\:ss\,fff");
 
         }
 
@@ -736,6 +744,7 @@ namespace PP
                 PP.Model.EpisodeInfo episodeInfo = new Model.EpisodeInfo();
                 episodeInfo.Name = GetSeasonEpisodeName(file);
                 StreamReader sr = new StreamReader(file, Encoding.Default);
+                sr.Close();
                 // The text to parse is read as UTF-8, so the "我" check and the separators rely on
                 // that encoding.
                 string fileValue = File.ReadAllText(file, Encoding.UTF8);

@@ -52,13 +52,13 @@ namespace PP
                 enSentence = enSentence.Replace(",", " ");
                 enSentence = enSentence.Replace("?", " ");
                 enSentence = enSentence.Replace("!", " ");
-                var leftWords = GetLeftWords(enSentence, this.word);
+                var leftWords = GetLeftWords(enSentence, this.word?.ToLower());
                 // A single excepted word on either side drops the whole sentence. The check runs
                 // before trimming to three words, so farther words count too.
                 if (IsExceptWord(leftWords) == true)
                     continue;
                 RemoveSomeWords(leftWords);
-                var rightWords = GetRightWords(enSentence, this.word);
+                var rightWords = GetRightWords(enSentence, this.word?.ToLower());
                 if (IsExceptWord(rightWords) == true)
                     continue;
                 RemoveRightSomeWords(rightWords);
@@ -219,7 +219,7 @@ namespace PP
                 index--;
             }
             if (index < 0) index = 0;
-            var index2 = src.IndexOf(word);
+            var index2 = src.IndexOf(word) + word.Length;
             while (index2 <= src.Length - 1)
             {
                 if (src[index2] == '.' || src[index2] == '!' || src[index2] == '?' || src[index2] == '-' || src[index2] == ',')
