@@ -26,8 +26,10 @@ namespace PP.Tests
         {
             Store("S02E01", "00:00:01,000", "00:00:02,000", "Don't make it up.", "");
             Store("S02E01", "00:00:02,000", "00:00:03,000", "Up, you make it.", "");
+            Store("S02E01", "00:00:03,000", "00:00:04,000", "(laughs) You make it up.", "");
 
-            Assert.Equal(new[] { "Don't make it up." }, Search("make up"));
+            Assert.Equal(new[] { "(laughs) You make it up.", "Don't make it up." }, Search("make up"));
+            Assert.Equal(new[] { "(laughs) You make it up." }, Search("(laughs"));
         }
 
         [Fact]

@@ -319,11 +319,12 @@ namespace PP.DAL
                     foreach (string y in txtslist)
                     {
                         // Periods and commas become "&" and double quotes become single quotes
-                        // before matching. A space in the query becomes a character class repeated
-                        // any number of times, so "make up" can also match text with other words
-                        // between "make" and "up".
+                        // before matching, in the text and in the query, and the query matches as
+                        // plain text. A space in the query becomes a character class of letters,
+                        // apostrophes, hyphens, bars and white space repeated any number of times,
+                        // so "make up" can also match text with other words between "make" and "up".
                         predicate = predicate.Or(a => Regex.IsMatch(a.Eng.ToLower().Replace(".", "&").Replace(",", "&").Replace("\"", "'"),
-                              y.Replace(" ", "[a-z'-|\\s]*").ToLower()));
+                              Regex.Escape(y.ToLower().Replace(".", "&").Replace(",", "&").Replace("\"", "'")).Replace("\\ ", "[a-z'\\-|\\s]*")));
                     }
 
                     return sentences.Where(predicate.Compile()).Where(a => configInfo.SourceNames.Contains(a.SourceName)) ?.ToList();
@@ -505,7 +506,7 @@ namespace PP.DAL
             src = src.Replace("/", "^");
             src = src.Replace("<", "^");
             src = src.Replace(">", "^");
-            src = src.Replace(@"\r", "^");
+            src = src.Replace("\r", "^");
             src = src.Replace("''", "^");
             src = src.Replace("，", "^");
             src = src.Replace("’", "^");
