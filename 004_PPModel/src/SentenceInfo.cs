@@ -24,6 +24,7 @@ namespace PP.Model
         public SentenceInfo(string configPath)
         {
             this.ConfigPath = configPath;
+            this.Path = configPath;
         }
 
         /// <summary>
