@@ -323,8 +323,8 @@ namespace PP.DAL
                         // plain text. A space in the query becomes a character class of letters,
                         // apostrophes, hyphens, bars and white space repeated any number of times,
                         // so "make up" can also match text with other words between "make" and "up".
-                        predicate = predicate.Or(a => Regex.IsMatch(a.Eng.ToLower().Replace(".", "&").Replace(",", "&").Replace("\"", "'"),
-                              Regex.Escape(y.ToLower().Replace(".", "&").Replace(",", "&").Replace("\"", "'")).Replace("\\ ", "[a-z'\\-|\\s]*")));
+                        string pattern = Regex.Escape(y.ToLower().Replace(".", "&").Replace(",", "&").Replace("\"", "'")).Replace("\\ ", "[a-z'\\-|\\s]*");
+                        predicate = predicate.Or(a => Regex.IsMatch(a.Eng.ToLower().Replace(".", "&").Replace(",", "&").Replace("\"", "'"), pattern));
                     }
 
                     return sentences.Where(predicate.Compile()).Where(a => configInfo.SourceNames.Contains(a.SourceName)) ?.ToList();
