@@ -89,8 +89,6 @@ namespace PP.DAL
             string selectSQL = "select * from tbl_SentenceInfo where FromDateTime = '" + Quote(currentSentenceInfo.ToDateTime) + "' and EpisodeName='"
                 + (currentSentenceInfo.EpisodeName.Replace("'", "''")) + "' ";
             DataTable dt = sqliteHelper.GetDataTableFromDB(selectSQL);
-            List<SentenceInfo> result = new List<SentenceInfo>();
-
             // With "select *", the column indexes rely on the table's own column order.
             foreach (DataRow item in dt.Rows)
             {
@@ -126,7 +124,6 @@ namespace PP.DAL
                 + currentSentenceInfo.ID.ToString() + " and sourcename='" + Quote(currentSentenceInfo.SourceName) + "'"
                 + " and EpisodeName='" + (currentSentenceInfo.EpisodeName.Replace("'", "''")) + "') ";
             DataTable dt = sqliteHelper.GetDataTableFromDB(selectSQL);
-            List<SentenceInfo> result = new List<SentenceInfo>();
 
             foreach (DataRow item in dt.Rows)
             {
@@ -259,10 +256,6 @@ namespace PP.DAL
                 {
                     continue;
                 }
-                if (item == "floating")
-                {
-                    string s = "";
-                }
                 if (wordsDic.ContainsKey(item))
                     wordsDic[item] += 1;
                 else
@@ -310,7 +303,6 @@ namespace PP.DAL
 
                 var predicate = PredicateBuilder.True<SentenceInfo>();
 
-                Dictionary<string, List<string>> verbs = iniVerbInfoList();
                 if (!isSame)//eng eng eng \b eng eng eng\b
                 {
                  
@@ -363,7 +355,6 @@ namespace PP.DAL
                         // and "fly" gives "flies".
                         txt = txt + "^" + originalTxt.TrimEnd('y') + "ies";
                     }
-                    List<SentenceInfo> sentences2 = sentences;
 
                     string[] keys = txt.Split('^');
                     foreach (string key in keys)
@@ -620,11 +611,11 @@ namespace PP.DAL
             int i = 0;
             while (i < src.Split('^').Length)
             {
-                if (src.Split('^')[i].ToString().IndexOf(":") <= 0)
+                if (src.Split('^')[i].IndexOf(":") <= 0)
                 {
                     i++; continue;
                 }
-                result = result + src.Split('^')[i].ToString().Split(':')[1] + ";"; i++;
+                result = result + src.Split('^')[i].Split(':')[1] + ";"; i++;
             }
 
             return result == null ? "" : result.Replace(";", "^");

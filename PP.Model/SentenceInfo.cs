@@ -132,7 +132,7 @@ namespace PP.Model
             else
             {
                 paths = Directory.GetFiles(ConfigPath + "\\" + sourceName, "*.mp4");
-                return paths.Where(f => f.ToLower().Contains(episodeName.ToLower())).FirstOrDefault(); ;
+                return paths.Where(f => f.ToLower().Contains(episodeName.ToLower())).FirstOrDefault();
             }
         }
 

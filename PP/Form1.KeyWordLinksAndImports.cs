@@ -227,9 +227,6 @@ namespace PP
                     continue;
                 }
                 season.Name = episodeInfo.Name.Substring(0,3);
-                StreamReader streamReader = new StreamReader(file, System.Text.Encoding.Default);
-                streamReader.Close();
-                string str = File.ReadAllText(file, System.Text.Encoding.Default);
                 // On .NET Framework, Encoding.Default is the machine's ANSI code page, so files
                 // without a byte order mark may decode differently on machines with other system
                 // locales.

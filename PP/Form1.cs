@@ -19,8 +19,6 @@ namespace PP
         Model.EpisodeInfo GetBySeqence(string seasonname, string episodeName, string file, string source)
         {
             StreamReader sr = new StreamReader(file, Encoding.Default);
-            string fileValue = File.ReadAllText(file, Encoding.Default);
-            string[] filecontent = File.ReadAllLines(file);
 
             String line;
             PP.Model.SentenceInfo sentenceInfo = new Model.SentenceInfo();
@@ -75,7 +73,7 @@ namespace PP
                         if (i + 1 < lines.Count)
                         {
 
-                            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(lines[i + 1], ChineseConversionDirection.TraditionalToSimplified); ;
+                            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(lines[i + 1], ChineseConversionDirection.TraditionalToSimplified);
                             if (i + 2 < lines.Count)
                             {
                                 sentenceInfo.Eng = lines[i + 2];
@@ -89,7 +87,7 @@ namespace PP
                         if (i + 1 < lines.Count)
                         {
 
-                            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(lines[i + 1], ChineseConversionDirection.TraditionalToSimplified); ;
+                            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(lines[i + 1], ChineseConversionDirection.TraditionalToSimplified);
                             if (i + 2 < lines.Count)
                             {
 
@@ -122,8 +120,6 @@ namespace PP
         Model.EpisodeInfo GetBySeqenceFromEngToCh(string seasonname, string episodeName, string file1, string file2, string source)
         {
             StreamReader sr = new StreamReader(file1, Encoding.Default);
-            string fileValue = File.ReadAllText(file1, Encoding.Default);
-            string[] filecontent = File.ReadAllLines(file1);
 
             String line;
             PP.Model.SentenceInfo sentenceInfo = new Model.SentenceInfo();
@@ -170,7 +166,7 @@ namespace PP
                         if (i + 1 < scrs.Count)
                         {
 
-                            sentenceInfo.Eng = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified); ;
+                            sentenceInfo.Eng = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified);
                             if (i + 2 < scrs.Count)
                             {
                                 sentenceInfo.Eng = sentenceInfo.Eng + " " + scrs[i + 2];
@@ -182,7 +178,7 @@ namespace PP
                         if (i + 1 < scrs.Count)
                         {
 
-                            sentenceInfo.Eng = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified); ;
+                            sentenceInfo.Eng = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified);
                             if (i + 2 < scrs.Count)
                             {
 
@@ -210,8 +206,6 @@ namespace PP
 
 
             sr = new StreamReader(file2, Encoding.Default);
-            fileValue = File.ReadAllText(file2, Encoding.Default);
-            filecontent = File.ReadAllLines(file2);
 
 
             scrs = new List<string>();
@@ -252,7 +246,7 @@ namespace PP
                         if (i + 1 < scrs.Count)
                         {
 
-                            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified); ;
+                            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified);
                             if (i + 2 < scrs.Count)
                             {
                                 sentenceInfo.Ch = sentenceInfo.Ch + " " + Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 2], ChineseConversionDirection.TraditionalToSimplified);
@@ -264,7 +258,7 @@ namespace PP
                         if (i + 1 < scrs.Count)
                         {
 
-                            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified); ;
+                            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(scrs[i + 1], ChineseConversionDirection.TraditionalToSimplified);
                             if (i + 2 < scrs.Count)
                             {
 
@@ -390,12 +384,7 @@ namespace PP
                 // The first three characters of the episode name are the season name, so each file
                 // is saved as its own season.
                 season.Name = episodeInfo.Name.Substring(0, 3);
-                StreamReader sr = new StreamReader(file, Encoding.Default);
-                sr.Close();
-                string fileValue = File.ReadAllText(file, Encoding.Default);
                 string[] filecontent = File.ReadAllLines(file, Encoding.Default);
-
-                List<String> scrs = new List<string>();
 
 
 
@@ -437,7 +426,7 @@ namespace PP
             line = line.Replace("{\\fn微软雅黑\\fs14\\bord1\\shad1\\b0\\be1}", "");
             
             line = line.Replace("{\\r}", "");
-            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(GetCh(line), ChineseConversionDirection.TraditionalToSimplified); ;
+            sentenceInfo.Ch = Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter.ChineseConverter.Convert(GetCh(line), ChineseConversionDirection.TraditionalToSimplified);
             sentenceInfo.Eng = GetEng(line);
             sentenceInfo.EpisodeName = "";
             // In an ASS Dialogue line, fields 1 and 2 after splitting on ',' are the start and end
@@ -629,12 +618,7 @@ namespace PP
                 PP.Model.SeasonInfo season = new Model.SeasonInfo();
                 PP.Model.EpisodeInfo episodeInfo = new Model.EpisodeInfo();
                 episodeInfo.Name = GetEpisodeName(file);
-                StreamReader sr = new StreamReader(file, Encoding.Default);
-                sr.Close();
-                string fileValue = File.ReadAllText(file, Encoding.Default);
                 string[] filecontent = File.ReadAllLines(file, Encoding.Default);
-
-                List<String> scrs = new List<string>();
 
 
 
@@ -664,8 +648,7 @@ namespace PP
         {
             // Takes the fourth path segment. "C:\Friends\Pig\S01E011.srt" gives "S01E01", because
             // the trailing "1.srt" is removed first.
-            string ss = filename.Split('\\', '/')[3].Replace("1.srt","").Replace(".srt", "");
-            return ss;
+            return filename.Split('\\', '/')[3].Replace("1.srt","").Replace(".srt", "");
         }
 
         List<Model.SentenceInfo> GetSentenceList(string episodeName, string str)
@@ -743,12 +726,9 @@ namespace PP
                 season.Name = GetSeasonEpisodeName(file);
                 PP.Model.EpisodeInfo episodeInfo = new Model.EpisodeInfo();
                 episodeInfo.Name = GetSeasonEpisodeName(file);
-                StreamReader sr = new StreamReader(file, Encoding.Default);
-                sr.Close();
                 // The text to parse is read as UTF-8, so the "我" check and the separators rely on
                 // that encoding.
                 string fileValue = File.ReadAllText(file, Encoding.UTF8);
-                string[] filecontent = File.ReadAllLines(file, Encoding.Default);
 
 
                 episodeInfo.sentences = GetSentenceList(episodeInfo.Name, fileValue);

@@ -324,7 +324,6 @@ namespace PP
         }
         List<SentenceInfo> GetRelatedSentences(string text)
         {
-            var list = sentenceList.Where(sentence => sentence.Eng.Contains(text)).ToList();
             return sentenceList.Where(sentence => sentence.Eng.Contains(text)).ToList();
         }
         private void txtLeft_SelectedIndexChanged(object sender, EventArgs e)
