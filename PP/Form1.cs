@@ -561,15 +561,15 @@ namespace PP
                 {
                     continue;
                 }
-                var dd = TranslateByYouDao.GetYouDaoAPIResult(item.WordName);
+                var translation = TranslateByYouDao.GetYouDaoAPIResult(item.WordName);
                 var str = "";
                 // When the lookup has no basic translation, the word is left unsaved and will be
                 // tried again on a later run.
-                if (dd.BasicTranslation == null)
+                if (translation.BasicTranslation == null)
                 {
                     continue;
                 }
-                foreach(var exp in dd.BasicTranslation.Explains)
+                foreach(var exp in translation.BasicTranslation.Explains)
                 {
                     str += exp;
                     str += Environment.NewLine;
@@ -583,9 +583,9 @@ namespace PP
                     item.Note1 = str;
 
                 // An existing pronunciation is replaced only when a US phonetic is returned.
-                if (dd.BasicTranslation.UsPhonetic != null)
+                if (translation.BasicTranslation.UsPhonetic != null)
                 {
-                    item.Pronounce = "[" + dd.BasicTranslation.UsPhonetic + "]";
+                    item.Pronounce = "[" + translation.BasicTranslation.UsPhonetic + "]";
                 }
 
                 new BLL.KeyPointManager().Save(item);

@@ -31,7 +31,7 @@ namespace PP
             InitializeComponent();
             _frm = frm;
         }
-        private void Form1_Load(object sender, EventArgs e)
+        private void FrmAnalysis_Load(object sender, EventArgs e)
         {
            
             INIFilterLeft();
@@ -352,7 +352,7 @@ namespace PP
         /// index is 10, a sentence with the word at 4 gets 6 spaces. This rewrites Eng on the
         /// shared objects.
         /// </summary>
-        void LefPad(List<SentenceInfo> list)
+        void LeftPad(List<SentenceInfo> list)
         {
             int max = 0;
             foreach (var item in list)
@@ -715,7 +715,7 @@ namespace PP
             this.Margin = new System.Windows.Forms.Padding(2);
             this.Name = "FrmAnalysis";
             this.Text = "Form1";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FrmAnalysis_Load);
             this.Shown += new System.EventHandler(this.FrmAnalysis_Shown);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
