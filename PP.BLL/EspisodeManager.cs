@@ -3,7 +3,7 @@ using PP.Model;
 namespace PP.BLL
 {
     /// <summary>
-    /// Not public and its only method is private, so it cannot be called from outside.
+    /// Its only method is private, so it cannot be called from outside.
     /// </summary>
     public class EspisodeManager
     {
